@@ -99,10 +99,9 @@ namespace NewOrderBox
          /// </summary>
         private void timeUpMsg2_Close()
         {
-            // Same check as the first close: the grid stays visible unless the second panel is
-            // collapsed, and only the first panel is hidden here.
-            if (stackPanel_msg2.Visibility == Visibility.Collapsed) grid_msg.Visibility = Visibility.Hidden;  
-            stackPanel_msg1.Visibility = Visibility.Hidden;
+            // Hides the whole message grid only while the first panel is not showing.
+            if (stackPanel_msg1.Visibility != Visibility.Visible) grid_msg.Visibility = Visibility.Hidden;  
+            stackPanel_msg2.Visibility = Visibility.Collapsed;
         }
         #endregion
     }
