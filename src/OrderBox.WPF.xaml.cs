@@ -34,9 +34,7 @@ namespace NewOrderBox
                 // Both results are logged as returned, whether or not the subscription succeeded.
                 ret = Quote.SubSymbol(QuoteAPI, 1, orderData.Symbol);
                 Func.SystemLogger(LogStatus.INFO, this, "SubSymbol ret=" + ret);
-                // The second argument is cast to string before the call; the empty string is
-                // passed as the last argument as it stands.
-                ret = Quote.SubGreeks(QuoteAPI, (string)orderData.Symbol, "");
+                ret = Quote.SubGreeks(QuoteAPI, orderData.Symbol, "");
                 Func.SystemLogger(LogStatus.INFO, this, "SubGreeks ret=" + ret);  
         }
 
